@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.MessageCenter.Enums;
+
+public enum MessageCenterWxRecordState
+{
+    Waiting,
+    Sent,
+    Failed
+}
