@@ -9,6 +9,6 @@ public static class MessageCenterDbProperties
     /// <summary>
     /// Null leaves the schema unset, so the database provider's default schema applies.
     /// </summary>
-    public static string DbSchema { get; set; } = null;
+    public static string? DbSchema { get; set; } = null;
 
 }
